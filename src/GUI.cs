@@ -32,7 +32,7 @@ namespace CalnoNix.Code
         /// </summary>
         double convertTorque(double torque_f, double senseCW, double senseCCW, bool senseValid, out bool isFrequency, out bool isCW);
 
-        void setProgress(string caption, double process, bool finished);
+        void setProgress(string caption, double process, bool finished = false);
 
         string getProgramVersion();
     }

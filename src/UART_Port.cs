@@ -28,7 +28,7 @@ namespace CalnoNix.Code
         private bool systemStateReceived;
         private bool forceSystemStateUpdate;
 
-        public UART_Port(GUI gui)
+        public UART_Port(GUI gui, SerialPorts.SerialPortBase port = null)
         {
             dataRecorder = new DataHandlers.DataRecorder();
             this.gui = gui;
@@ -44,8 +44,9 @@ namespace CalnoNix.Code
             this.autoCloseOnError = false;
             this.forceSystemStateUpdate = false;
 
-            // Fixed at 921600 baud, 8N1, no handshake, with 500 ms read and write timeouts.
-            UART_Intf = new SerialPorts.SerialPortMicrosoft(921600, 8, Parity.None, StopBits.One, Handshake.None, 500, 500);
+            // Without a given port: fixed at 921600 baud, 8N1, no handshake, with 500 ms read and
+            // write timeouts.
+            UART_Intf = port ?? new SerialPorts.SerialPortMicrosoft(921600, 8, Parity.None, StopBits.One, Handshake.None, 500, 500);
             UART_Intf.setErrorEvent(new SerialErrorReceivedEventHandler(handleErrorReceived));
             UART_Intf.setReadDataEvent(new SerialDataReceivedEventHandler(handleDataReceived));
         }

@@ -40,7 +40,7 @@ namespace CalnoNix
         private const int    ilLog_idx_Error   =  1;
         private const int    ilLog_idx_Warning =  2;
 
-        public MainForm()
+        public MainForm(Code.SerialPorts.SerialPortBase port = null)
         {
             // Records the last init stage reached, so a start-up failure message names where it
             // happened before the exception is rethrown.
@@ -61,7 +61,7 @@ namespace CalnoNix
                 last_init_step = "objects";
                 
                 systemNotConnected = new SystemState();
-                portManager = new UART_Port(this);
+                portManager = new UART_Port(this, port);
                 lockedDataHandler_SerialNumber  = "";
                 lockedDataHandler_Sensitivity_CW = 0.0;
                 lockedDataHandler_Sensitivity_CCW = 0.0;
@@ -795,7 +795,7 @@ namespace CalnoNix
             toolStripSerialBufferRate.Text = "Port buffer rate: " + Convert.ToInt32(rate_SerialPort * 100.0) + "%";
         }
 
-        public void setProgress(string caption, double process, bool finished)
+        public void setProgress(string caption, double process, bool finished = false)
         {
             this.toolStripProgress.Value = Convert.ToInt32(process);
             this.toolStripProgress.Visible = ! finished;

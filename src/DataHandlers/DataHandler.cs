@@ -322,7 +322,7 @@ namespace CalnoNix.Code.DataHandlers
         /// Im Falle eines neuen Datenworts versuchen, alle bislang in der Liste aufgelaufenen Zeilen zu interpretieren
         /// </summary>
         /// <param name="data"></param>
-        public void addString(string data, int lineIndex)
+        public void addString(string data, int lineIndex = -1)
         {
             lastStreamLine = data;
             string dataX = data;
