@@ -1,0 +1,104 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CalnoNix.Code;
+using CalnoNix.Code.SerialPorts;
+
+namespace CalnoNix.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: pumps their messages, presses their buttons
+    /// and answers the dialogs they open.
+    /// </summary>
+    static class Ui
+    {
+        public static bool WaitFor(Func<bool> condition, int timeoutMs = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static void Pump(int ms)
+        {
+            WaitFor(() => false, ms);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static string Text(Control parent, string name)
+        {
+            return Find<Control>(parent, name).Text;
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the next visible dialog of type TForm (and type name typeName, where given)
+        /// from a timer, which ticks inside the dialog's modal loop.
+        /// </summary>
+        public static void Answer<TForm>(Action<TForm> answer, string typeName = null) where TForm : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is TForm && f.Visible && !(f is MainForm) && (typeName == null || f.GetType().Name == typeName))
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((TForm)f);
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Types the password into the next password dialog and presses OK.
+        /// </summary>
+        public static void AnswerPassword(string password)
+        {
+            Answer<Form>(f =>
+            {
+                Find<TextBox>(f, "tbPassword").Text = password;
+                Click(f, "btnOK");
+            }, "Form_Authenticate");
+        }
+
+        public static MainForm Start(SerialPortBase port)
+        {
+            MainForm form = new MainForm(port);
+            form.Show();
+            Pump(100);
+            return form;
+        }
+
+        public static MainForm StartConnected(SerialPortBase port)
+        {
+            MainForm form = Start(port);
+            Click(form, "btnConnect");
+            WaitFor(() => Field<UART_Port>(form, "portManager").getSystemStateReceived());
+            return form;
+        }
+    }
+}
