@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CalnoNix.Code.DataHandlers;
 
 namespace CalnoNix.Code.Tests {
@@ -40,16 +41,42 @@ namespace CalnoNix.Code.Tests {
 		}
 
 		/// <summary>
-		/// Empty body, so the expected watchdog, torque, speed and state values after each line are
-		/// not compared.
+		/// Compares the handler's next data set with the expected watchdog, torque, speed and state
+		/// values; throws when there is none or one differs.
 		/// </summary>
 		private static void checkData(DataHandler dataHandler, int watchdog, double torque, double speed, string state) {
+			DataSet dataSet;
+			if ( !dataHandler.readNextDataSet(out dataSet) ) {
+				throw new Exception("Data check: no data set, expected " + watchdog + ";" + torque + ";" + speed + ";" + state);
+			}
+			if ( dataSet.getWatchdog() != watchdog || !Utils.SameValue(dataSet.getTorque(), torque)
+				|| !Utils.SameValue(dataSet.getSpeed(), speed) || !Utils.SameText(dataSet.getSystemState(), state) ) {
+				throw new Exception("Data check: expected " + watchdog + ";" + torque + ";" + speed + ";" + state
+					+ ", found " + dataSet.getWatchdog() + ";" + dataSet.getTorque() + ";" + dataSet.getSpeed() + ";" + dataSet.getSystemState());
+			}
 		}
 
 		////////////////////////////////////////////////////////////////
 
+		/// <summary>
+		/// Replays a recorded stream line by line, when the file exists (it is a developer's
+		/// recording); a bad line stops the run naming its line.
+		/// </summary>
 		private static void Test_CompleteFile(string fileName) {
+			if ( !System.IO.File.Exists(fileName) ) { return; }
 
+			List<string> lines = new List<string>();
+			Utils.loadStringList(lines, fileName);
+
+			DataHandlerDebug dataHandler = new DataHandlerDebug();
+			dataHandler.dataLineErrorHandler += new DataLineErrorHandler(Tester_DataHandler.handleDataLineError);
+			try {
+				for ( fileLineIndex = 0; fileLineIndex < lines.Count; fileLineIndex++ ) {
+					dataHandler.addString(lines[fileLineIndex] + "\r\n", fileLineIndex);
+				}
+			} finally {
+				fileLineIndex = -1;
+			}
 		}
 
 		////////////////////////////////////////////////////////////////
