@@ -55,7 +55,7 @@ namespace CalnoNix.Tests
         /// Answers the next visible dialog of type TForm (and type name typeName, where given)
         /// from a timer, which ticks inside the dialog's modal loop.
         /// </summary>
-        public static void Answer<TForm>(Action<TForm> answer, string typeName = null) where TForm : Form
+        public static System.Windows.Forms.Timer Answer<TForm>(Action<TForm> answer, string typeName = null) where TForm : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -71,18 +71,32 @@ namespace CalnoNix.Tests
                     }
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
         /// Types the password into the next password dialog and presses OK.
         /// </summary>
-        public static void AnswerPassword(string password)
+        public static System.Windows.Forms.Timer AnswerPassword(string password)
         {
-            Answer<Form>(f =>
+            return Answer<Form>(f =>
             {
                 Find<TextBox>(f, "tbPassword").Text = password;
                 Click(f, "btnOK");
             }, "Form_Authenticate");
+        }
+
+        /// <summary>
+        /// Raises an event of a control that has no PerformClick, through its On... method.
+        /// </summary>
+        public static void Raise(Control control, string onMethod, EventArgs args)
+        {
+            typeof(Control).GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        }
+
+        public static string LastLogMessage(MainForm form)
+        {
+            return Find<ListView>(form, "listViewLog").Items[0].SubItems[2].Text;
         }
 
         public static MainForm Start(SerialPortBase port)
