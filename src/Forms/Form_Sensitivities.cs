@@ -30,6 +30,9 @@ namespace CalnoNix.Code.Forms
       dtpCalibrationDateValue.ValueChanged += new EventHandler(handleValueChange);
       btnImport.Click += new EventHandler(handleImportClick);
       btnExport.Click += new EventHandler(handleExportClick);
+      AllowDrop = true;
+      DragEnter += new DragEventHandler(handleDragEnter);
+      DragDrop += new DragEventHandler(handleDragDrop);
       ofdMain.Filter = "ALVERO Sensitivity file (*.dsf)|*.dsf|All files (*.*)|*.*";
       sfdMain.Filter = "ALVERO Sensitivity file (*.dsf)|*.dsf|All files (*.*)|*.*";
       ofdMain.Title = "Chose sensitivity file to import";

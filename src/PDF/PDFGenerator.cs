@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using UglyToad.PdfPig;
+using UglyToad.PdfPig.AcroForms;
+using UglyToad.PdfPig.AcroForms.Fields;
 
 namespace CalnoNix.Code.PDF {
 	
 	/// <summary>
-	/// Placeholder generator: reports itself disabled and throws on every data request.
+	/// Reads the form fields of a calibration certificate PDF (through PdfPig).
 	/// </summary>
 	public class PDFGenerator {
 		
@@ -13,23 +16,49 @@ namespace CalnoNix.Code.PDF {
 
 		////////////////////////////////////////////////////////////////
 
+		/// <summary>
+		/// The text fields of the PDF's form by name; empty when it has no form.
+		/// </summary>
+		private static Dictionary<string, string> getTextFields(string fileName) {
+			Dictionary<string, string> fields = new Dictionary<string, string>();
+			using (PdfDocument document = PdfDocument.Open(fileName)) {
+				AcroForm form;
+				if (document.TryGetForm(out form)) {
+					foreach (AcroFieldBase field in form.Fields) {
+						AcroTextField textField = field as AcroTextField;
+						fields[field.Information.PartialName] = textField != null ? textField.Value : null;
+					}
+				}
+			}
+			return fields;
+		}
+
 		public List<string> getFieldNames(string templateFileName) {
-			// Callers should check isEnabled first, since this always throws.
-			throw new Exception("Internal Error: PDF Interface is not connected!");
+			return new List<string>(getTextFields(templateFileName).Keys);
 		}
 
 		////////////////////////////////////////////////////////////////
 
+		/// <summary>
+		/// Reads the text fields "SerialNumber", "SensitivityCW", "SensitivityCCW" and
+		/// "CalibrationDate"; false, with empty outs, when the file has no form or lacks one of them.
+		/// </summary>
 		public bool getCalibrationData(string templateFileName, out string serialNumber, out string senseCW, out string senseCCW, out string calibrationDate) {
-			throw new Exception("Internal Error: PDF Interface is not connected!");
+			Dictionary<string, string> fields = getTextFields(templateFileName);
+			if (fields.TryGetValue("SerialNumber", out serialNumber) && serialNumber != null
+				&& fields.TryGetValue("SensitivityCW", out senseCW) && senseCW != null
+				&& fields.TryGetValue("SensitivityCCW", out senseCCW) && senseCCW != null
+				&& fields.TryGetValue("CalibrationDate", out calibrationDate) && calibrationDate != null) {
+				return true;
+			}
+			serialNumber = senseCW = senseCCW = calibrationDate = "";
+			return false;
 		}
 
 		////////////////////////////////////////////////////////////////
 
 		public bool isEnabled() {
-			// Always false, so callers can hide PDF features instead of hitting the exceptions
-			// above.
-			return false;
+			return true;
 		}
 	}
 }
