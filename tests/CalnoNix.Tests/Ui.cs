@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -67,6 +68,9 @@ namespace CalnoNix.Tests
                         timer.Stop();
                         timer.Dispose();
                         answer((TForm)f);
+                        // a dialog that the answer did not close would block the test for good
+                        if (!f.IsDisposed && f.Visible)
+                            f.Close();
                         return;
                     }
             };
@@ -84,6 +88,18 @@ namespace CalnoNix.Tests
                 Find<TextBox>(f, "tbPassword").Text = password;
                 Click(f, "btnOK");
             }, "Form_Authenticate");
+        }
+
+        /// <summary>
+        /// Types the file name into the next file dialog and presses its button (Save or Open).
+        /// </summary>
+        public static void AnswerFile(string fileName, string button)
+        {
+            Answer<Form>(f =>
+            {
+                f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = fileName;
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+            }, "DialogForm");
         }
 
         /// <summary>
