@@ -103,7 +103,7 @@ namespace CalnoNix.Code.SerialPorts
     public override void writeLine(string line)
     {
       char digit = line.Length > 1 ? line[1] : ' ';
-      switch (line[0])
+      switch (line.Length > 0 ? line[0] : ' ')
       {
         case 'N': sending = true; output.Append(dataSheet); break;
         case '*': sending = false; output.Clear(); break;

@@ -14,14 +14,10 @@ namespace CalnoNix.Tests
     /// </summary>
     public class DeviceTests
     {
-        private const string setupPassword = "setup-secret";
-        private const string expertPassword = "expert-secret";
-
         private static MainForm startConnected()
         {
             MainForm form = Ui.StartConnected(new SerialPortDeviceStandIn());
-            Config.changeSetupPassword(setupPassword);
-            Config.changeExpertPassword(expertPassword);
+            Ui.SetPasswords();
             return form;
         }
 
@@ -47,7 +43,7 @@ namespace CalnoNix.Tests
                 Assert.True(Ui.WaitFor(() => !state(form).testSignalActive() && visible(form, "pbLEDOff_TestSignal") && visible(form, "btnTestSignalOn")));
 
                 Ui.Field<ToolStripMenuItem>(form, "miShowExpertFunctions").PerformClick();
-                Ui.AnswerPassword(expertPassword);
+                Ui.AnswerPassword(Ui.ExpertPassword);
                 Ui.Click(form, "btnStrainGaugeShortCircuitOn");
                 Assert.True(Ui.WaitFor(() => state(form).shortCircuitActive() && visible(form, "pbLEDOn_ShortCircuit") && visible(form, "btnStrainGaugeShortCircuitOff")));
                 Ui.Click(form, "btnStrainGaugeShortCircuitOff");
@@ -65,7 +61,7 @@ namespace CalnoNix.Tests
             MainForm form = startConnected();
             try
             {
-                Ui.AnswerPassword(setupPassword);
+                Ui.AnswerPassword(Ui.SetupPassword);
                 Ui.Click(form, "btnSimulationPlus50");
                 Assert.True(Ui.WaitFor(() => state(form).simulationValueActual() == SimulationValues.svPlus50));
                 Assert.True(Ui.WaitFor(() => Ui.Text(form, "lbTorqueValueHzValue") == 70000.0.ToString("F1") + " Hz"));
@@ -88,7 +84,7 @@ namespace CalnoNix.Tests
             MainForm form = startConnected();
             try
             {
-                Ui.AnswerPassword(setupPassword);
+                Ui.AnswerPassword(Ui.SetupPassword);
                 Ui.Answer<Form>(box => box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick(), "MessageBoxForm");
                 Ui.Click(form, "btnTriggerZeroing");
                 Assert.True(Ui.WaitFor(() => state(form).zeroingActive() && visible(form, "pbLEDOn_Zeroing")));
@@ -116,7 +112,7 @@ namespace CalnoNix.Tests
             {
                 string updateTime = Ui.Text(form, "lbDataSheetUpdateTime");
                 Ui.Pump(1100);
-                Ui.AnswerPassword(setupPassword);
+                Ui.AnswerPassword(Ui.SetupPassword);
                 Ui.Click(form, "btnRequestProductInformation");
                 Assert.True(Ui.WaitFor(() => state(form).dataSheetTransferActive()));
                 Assert.True(Ui.WaitFor(() => Ui.Text(form, "lbDataSheetUpdateTime") != updateTime));
@@ -160,7 +156,7 @@ namespace CalnoNix.Tests
             {
                 ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(form, "miALVEROSettings");
                 Assert.True(Ui.WaitFor(() => menu.Enabled));
-                Ui.AnswerPassword(setupPassword);
+                Ui.AnswerPassword(Ui.SetupPassword);
                 Ui.Answer<Form>(dlg =>
                 {
                     Ui.Find<ComboBox>(dlg, "cbxSamplingRate").SelectedIndex = 5;

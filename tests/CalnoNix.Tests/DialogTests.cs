@@ -13,14 +13,10 @@ namespace CalnoNix.Tests
 {
     public class DialogTests
     {
-        private const string setupPassword = "setup-secret";
-        private const string expertPassword = "expert-secret";
-
         private static MainForm start()
         {
             MainForm form = Ui.Start(new SerialPortSimulation104());
-            Config.changeSetupPassword(setupPassword);
-            Config.changeExpertPassword(expertPassword);
+            Ui.SetPasswords();
             return form;
         }
 
@@ -42,7 +38,7 @@ namespace CalnoNix.Tests
                 Ui.Pump(300);
                 Assert.False(lockOpen(form, "Setup"));
 
-                Ui.AnswerPassword(setupPassword);
+                Ui.AnswerPassword(Ui.SetupPassword);
                 Ui.Raise(closedLock, "OnClick", EventArgs.Empty);
                 Assert.True(Ui.WaitFor(() => lockOpen(form, "Setup")));
                 Assert.False(lockOpen(form, "Expert"));
@@ -60,7 +56,7 @@ namespace CalnoNix.Tests
             try
             {
                 Ui.Field<ToolStripMenuItem>(form, "miShowExpertFunctions").PerformClick();
-                Ui.AnswerPassword(expertPassword);
+                Ui.AnswerPassword(Ui.ExpertPassword);
                 Ui.Raise(Ui.Find<PictureBox>(form, "pbLockClosed_Expert"), "OnClick", EventArgs.Empty);
                 Assert.True(Ui.WaitFor(() => lockOpen(form, "Expert") && lockOpen(form, "Setup")));
             }
@@ -76,11 +72,11 @@ namespace CalnoNix.Tests
             MainForm form = start();
             try
             {
-                Ui.AnswerPassword(setupPassword);
+                Ui.AnswerPassword(Ui.SetupPassword);
                 Assert.True(Form_Authenticate.Authenticate(PasswordType.ptSetup));
 
                 bool asked = false;
-                Ui.Answer<Form>(f => { asked = true; Ui.Find<TextBox>(f, "tbPassword").Text = setupPassword; Ui.Click(f, "btnOK"); }, "Form_Authenticate");
+                Ui.Answer<Form>(f => { asked = true; Ui.Find<TextBox>(f, "tbPassword").Text = Ui.SetupPassword; Ui.Click(f, "btnOK"); }, "Form_Authenticate");
                 Ui.Answer<Form>(f =>
                 {
                     Ui.Find<TextBox>(f, "tbPassword1").Text = "changed-secret";
@@ -90,7 +86,7 @@ namespace CalnoNix.Tests
                 Ui.Field<ToolStripMenuItem>(form, "miChangeSetupPwd").PerformClick();
 
                 Assert.True(asked);
-                Assert.False(Config.passwordValid(PasswordType.ptSetup, setupPassword));
+                Assert.False(Config.passwordValid(PasswordType.ptSetup, Ui.SetupPassword));
                 Assert.True(Config.passwordValid(PasswordType.ptSetup, "changed-secret"));
                 string digest = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.ASCII.GetBytes("changed-secret"))).Replace("-", "");
                 Assert.Contains("<password_setup>" + digest + "</password_setup>", File.ReadAllText(Files.settingsXML()));
@@ -136,8 +132,7 @@ namespace CalnoNix.Tests
         public void AuthenticationRules()
         {
             Config.init();
-            Config.changeSetupPassword(setupPassword);
-            Config.changeExpertPassword(expertPassword);
+            Ui.SetPasswords();
             Form_Authenticate.init();
             int asked = 0;
 
@@ -150,15 +145,15 @@ namespace CalnoNix.Tests
             // Cancel and a wrong password leave the level locked
             Assert.False(Form_Authenticate.Authenticate(PasswordType.ptSetup));
             Assert.Equal(1, asked);
-            Ui.AnswerPassword(setupPassword + "x");
+            Ui.AnswerPassword(Ui.SetupPassword + "x");
             Assert.False(Form_Authenticate.Authenticate(PasswordType.ptSetup));
             Assert.False(Form_Authenticate.isUnlocked(PasswordType.ptSetup));
             // the expert password does not open setup through the setup dialog
-            Ui.AnswerPassword(expertPassword);
+            Ui.AnswerPassword(Ui.ExpertPassword);
             Assert.False(Form_Authenticate.Authenticate(PasswordType.ptSetup));
 
             // a right password unlocks; an unlocked level is not asked again unless forced
-            Ui.AnswerPassword(setupPassword);
+            Ui.AnswerPassword(Ui.SetupPassword);
             Assert.True(Form_Authenticate.Authenticate(PasswordType.ptSetup));
             Assert.True(Form_Authenticate.isUnlocked(PasswordType.ptSetup));
             Assert.False(Form_Authenticate.isUnlocked(PasswordType.ptExpert));

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CalnoNix.Code;
+using CalnoNix.Code.Basic;
 using CalnoNix.Code.SerialPorts;
 
 namespace CalnoNix.Tests
@@ -14,6 +15,18 @@ namespace CalnoNix.Tests
     /// </summary>
     static class Ui
     {
+        public const string SetupPassword = "setup-secret";
+        public const string ExpertPassword = "expert-secret";
+
+        /// <summary>
+        /// Passwords of the tests' own; the defaults stand in Config only as digests.
+        /// </summary>
+        public static void SetPasswords()
+        {
+            Config.changeSetupPassword(SetupPassword);
+            Config.changeExpertPassword(ExpertPassword);
+        }
+
         public static bool WaitFor(Func<bool> condition, int timeoutMs = 10000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
