@@ -13,6 +13,10 @@ namespace CalnoNix.Code.SerialPorts
   public class SerialPortDeviceStandIn : SerialPortBase
   {
     private const int readBufferSize = 50000;
+    /// <summary>
+    /// The torque offset of each simulation digit of the B command, in percent.
+    /// </summary>
+    private static readonly int[] simulationPercent = { 0, -100, -50, 0, 50, 100 };
 
     private static readonly string dataSheet =
       DataHandler.hdr_Begin + "\r\n" +
@@ -150,7 +154,7 @@ namespace CalnoNix.Code.SerialPorts
         double t = sampleCount * gateTime;
         double torque = simulationValue == '0'
           ? 60000.0 + 1000.0 * Math.Sin(2.0 * Math.PI * t / 10.0)
-          : 60000.0 + new int[] { 0, -100, -50, 0, 50, 100 }[simulationValue - '0'] * 200.0;
+          : 60000.0 + simulationPercent[simulationValue - '0'] * 200.0;
         double speed = (t * 10.0) % 500.0;
         output.Append(DataHandler.csi_main_prefix + (sampleCount % 10) + ";"
           + torque.ToString("F1", CultureInfo.InvariantCulture) + ";"
