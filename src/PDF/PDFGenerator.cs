@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.AcroForms;
 using UglyToad.PdfPig.AcroForms.Fields;
 
@@ -17,18 +18,21 @@ namespace CalnoNix.Code.PDF {
 		////////////////////////////////////////////////////////////////
 
 		/// <summary>
-		/// The text fields of the PDF's form by name; empty when it has no form.
+		/// The text fields of the PDF's form by name; empty when it has no form or is no PDF.
 		/// </summary>
 		private static Dictionary<string, string> getTextFields(string fileName) {
 			Dictionary<string, string> fields = new Dictionary<string, string>();
-			using (PdfDocument document = PdfDocument.Open(fileName)) {
-				AcroForm form;
-				if (document.TryGetForm(out form)) {
-					foreach (AcroFieldBase field in form.Fields) {
-						AcroTextField textField = field as AcroTextField;
-						fields[field.Information.PartialName] = textField != null ? textField.Value : null;
+			try {
+				using (PdfDocument document = PdfDocument.Open(fileName)) {
+					AcroForm form;
+					if (document.TryGetForm(out form)) {
+						foreach (AcroFieldBase field in form.Fields) {
+							AcroTextField textField = field as AcroTextField;
+							fields[field.Information.PartialName] = textField != null ? textField.Value : null;
+						}
 					}
 				}
+			} catch (PdfDocumentFormatException) {
 			}
 			return fields;
 		}
@@ -41,7 +45,7 @@ namespace CalnoNix.Code.PDF {
 
 		/// <summary>
 		/// Reads the text fields "SerialNumber", "SensitivityCW", "SensitivityCCW" and
-		/// "CalibrationDate"; false, with empty outs, when the file has no form or lacks one of them.
+		/// "CalibrationDate"; false, with empty outs, when the file is no PDF, has no form or lacks one of them.
 		/// </summary>
 		public bool getCalibrationData(string templateFileName, out string serialNumber, out string senseCW, out string senseCCW, out string calibrationDate) {
 			Dictionary<string, string> fields = getTextFields(templateFileName);

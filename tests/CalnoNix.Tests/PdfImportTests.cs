@@ -48,6 +48,19 @@ namespace CalnoNix.Tests
             Assert.Equal("", serial + senseCW + senseCCW + date);
             Assert.Empty(pdf.getFieldNames(data("no-form.pdf")));
             Assert.Equal(4, pdf.getFieldNames(data("calibration.pdf")).Count);
+
+            string notPdf = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(notPdf, "SerialNumber;06236\n");
+                Assert.False(pdf.getCalibrationData(notPdf, out serial, out senseCW, out senseCCW, out date));
+                Assert.Equal("", serial + senseCW + senseCCW + date);
+                Assert.Empty(pdf.getFieldNames(notPdf));
+            }
+            finally
+            {
+                File.Delete(notPdf);
+            }
         }
     }
 }
