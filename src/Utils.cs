@@ -107,8 +107,7 @@ using System.Text;
         public static bool IndexOf(string text, string substring, out int index)
         {
             index = text.IndexOf(substring);
-            // Returns false for a match at index 0 as well as for no match.
-            return index > 0;
+            return index >= 0;
         }
 
         public static int CountOccurences(string text, string pattern)

@@ -379,6 +379,8 @@ namespace CalnoNix.Code.DataHandlers
                     if (lineCount < maxDataSheetLines + 2)
                     {
                         dataList.Add(dataX);
+                        // The next chunk is joined to this text.
+                        lastLineComplete = false;
                         // processData is not run while collecting. The whole datasheet is
                         // interpreted in one pass once "# #" arrives.
                         return;
@@ -677,11 +679,7 @@ namespace CalnoNix.Code.DataHandlers
         private const string key_vsRotor = "Vs-Rotor [digit]:";
         private const string key_sclTemp = "Temp. [digit]:";
         private const string key_maxTemp = "Temp.-Max [digit]:";
-        /// <summary>
-        /// This key has no colon, so copyAfter leaves the ":" in front of the value. A plain
-        /// Int32.TryParse then fails.
-        /// </summary>
-        private const string key_faultTemp = "Temp.-Fault [digit]";
+        private const string key_faultTemp = "Temp.-Fault [digit]:";
         private const string key_EEPROM_fault = "EEPROM-Fault [digit]:";
         private const string key_DAC_Value = "DAC-Value [digit]:";
         private const string key_comp_Value = "Comp.-Value [digit]:";
