@@ -59,12 +59,9 @@ namespace CalnoNix.Code.DataHandlers
             else
             {
                 // processed steps are seperated by an sperated line
-                if (tracedData.Count > 0)
-                {
-                    // A null entry separates traces. saveDataSets reads it to step the trace ID
-                    // and reset the time.
-                    tracedData.Add(null);
-                }
+                // A null entry separates traces. saveDataSets reads it to step the trace ID and
+                // reset the time, so it is added even when no data set was recorded yet.
+                tracedData.Add(null);
                 if ((tracedLines.Count > 0) && cfg.line_separateTraces)
                 {
                     tracedLines.Add("***Trace paused***");
@@ -156,7 +153,7 @@ namespace CalnoNix.Code.DataHandlers
             StreamWriter sw = new StreamWriter(fileName);
             char sep = cfg.data_separator;
             double secs_elapsed = 0.0;
-            // -1 means no previous sample, and the first increment then defaults to 1.
+            // -1 means no previous sample; the first record of a trace is at time 0.
             int old_watchdog_value = -1; // watchdog values 0 to 9
 
             // Title Row?
@@ -201,6 +198,9 @@ namespace CalnoNix.Code.DataHandlers
                         // not usable. The cell then gets "--".
                         torquePostTrace = gui.convertTorque(torquePreTrace, sensCW, sensCCW, sensitivityAvailable,
                             out tooLowRpm, out skalWarning);
+                        if (old_watchdog_value >= 0)
+                            incElapsedTime(ref secs_elapsed, dataRec.getWatchdog(), old_watchdog_value, gateTimes[traceId - 1]);
+                        old_watchdog_value = dataRec.getWatchdog();
                         sw.Write(secs_elapsed.ToString("F6") + sep); // time
                         sw.Write(dataRec.getWatchdog().ToString() + sep); // Watchdog
                         sw.Write(torquePreTrace.ToString("F1") + sep);
@@ -226,9 +226,6 @@ namespace CalnoNix.Code.DataHandlers
                             sw.Write(sep + dataRec.getSystemState());
                         }
                         sw.Write(Environment.NewLine);
-                        // old_watchdog_value is never updated after a record, so each increment is
-                        // measured from -1, which gives one gate time per record.
-                        incElapsedTime(ref secs_elapsed, dataRec.getWatchdog(), old_watchdog_value, gateTimes[traceId - 1]);
 
                         // Progress is line/Count, so it never quite reaches 100.
                         gui.setProgress("Export csv", (((double)line) / ((double)(tracedData.Count))) * 100.0);
@@ -240,12 +237,10 @@ namespace CalnoNix.Code.DataHandlers
                         old_watchdog_value = -1;
                     }
                 }
-                // An exception skips Close, leaving the file handle open, though the finally block
-                // still resets the progress.
-                sw.Close();
             }
             finally
             {
+                sw.Close();
                 gui.setProgress("", 0, true);
             }
         }

@@ -7,6 +7,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using CalnoNix.Code;
 using CalnoNix.Code.Basic;
 using CalnoNix.Code.Basic.ActionHandlers;
+using CalnoNix.Code.DataHandlers;
 using CalnoNix.Code.SerialPorts;
 using Xunit;
 
@@ -162,6 +163,34 @@ namespace CalnoNix.Tests
                 string[] rows = File.ReadAllLines(dataFile);
                 Assert.StartsWith("Time [ms],Watchdog,Torque [Hz],", rows[0]);
                 Assert.Equal(new[] { "1", "2" }, rows.Skip(1).Select(r => r.Split(',')[5]).Distinct().ToArray());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TraceTimeFollowsTheWatchdogAndTheGateTimeOfItsTrace()
+        {
+            MainForm form = Ui.Start(new SerialPortSimulation104());
+            try
+            {
+                TraceConfig cfg = new TraceConfig();
+                cfg.data_separator = ',';
+                DataRecorder recorder = new DataRecorder();
+                recorder.startTrace(cfg, 100.0);
+                recorder.stopTrace();
+                recorder.startTrace(cfg, 10.0);
+                foreach (int watchdog in new[] { 8, 1, 2 })
+                    recorder.AddData(new DataSet(watchdog, 60000.0, 0.0, "30000000000000"));
+                recorder.stopTrace();
+
+                string lineFile, dataFile;
+                Assert.True(recorder.Store(form, cfg, out lineFile, out dataFile));
+                string[][] rows = File.ReadAllLines(dataFile).Skip(1).Select(r => r.Split(',')).ToArray();
+                Assert.Equal(new[] { "0.000000", "30.000000", "40.000000" }, rows.Select(r => r[0]).ToArray());
+                Assert.All(rows, r => Assert.Equal("2", r[5]));
             }
             finally
             {
