@@ -211,7 +211,7 @@ namespace CalnoNix.Code.Forms
     public void init(UserSensitivity userSense)
     {
       // "clip" to today, as I can not imagine a future calibration
-      dtpCalibrationDateValue.MinDate = new DateTime(0);
+      dtpCalibrationDateValue.MinDate = DateTimePicker.MinimumDateTime;
       dtpCalibrationDateValue.MaxDate = DateTime.Today;
       // Four decimals are shown, so stored values with more digits are rounded when written back
       // by apply.
