@@ -225,7 +225,10 @@ namespace CalnoNix.Code
             // The chunk may hold partial or several lines. DataHandler.addString is left to
             // reassemble them.
             string dataLine = UART_Intf.readExisting();
-            dataRecorder.AddPlainLine(dataLine);
+            lock (locker_read)
+            {
+                dataRecorder.AddPlainLine(dataLine);
+            }
             readDataLine(dataLine);
             lastDataReceive = DateTime.Now;
             // Each received chunk releases at most one queued command.
@@ -315,12 +318,11 @@ namespace CalnoNix.Code
                 if (systemStateStr != "")
                 {
                     bool changed = systemState.updateSystemState(systemStateStr); ;
-                    // The state is pushed on change, on the first reception, or when forced.
-                    // forceSystemStateUpdate is never reset here, so once set it pushes on every
-                    // pass.
+                    // The state is pushed on change, on the first reception, or once when forced.
                     if (changed || !systemStateReceived || forceSystemStateUpdate)
                     {
                         systemStateReceived = true;
+                        forceSystemStateUpdate = false;
                         dataViewer.updateSystemState(getSystemState(), systemStateStr);
                     }
                     dataViewer.setSingleValues(torque, speed);
@@ -518,6 +520,12 @@ namespace CalnoNix.Code
         }
         public void cmdStopSending()
         {
+            // Commands still queued are dropped, so "*" goes out now and none of them after the next
+            // Open.
+            lock (locker_write)
+            {
+                writeCommands.Clear();
+            }
             sendCommand("*");
             writeNextCommand();
         }
