@@ -157,16 +157,18 @@ namespace CalnoNix.Code.Forms
         /// </summary>
         public static bool showALVERO_Settings(ref SamplingRates samplingRate, ref DAC_Ranges dac_range)
         {
-            Form_ALVERO_Settings dlg = new Form_ALVERO_Settings();
-            dlg.init(samplingRate, dac_range);
-            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (Form_ALVERO_Settings dlg = new Form_ALVERO_Settings())
             {
-                dlg.apply(ref samplingRate, ref dac_range);
-                return true;
-            }
-            else
-            {
-                return false;
+                dlg.init(samplingRate, dac_range);
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    dlg.apply(ref samplingRate, ref dac_range);
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
             }
         }
 

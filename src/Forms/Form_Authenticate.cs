@@ -71,11 +71,13 @@ namespace CalnoNix.Code.Forms
             if (isUnlocked(type) && !forceReenter)
                 return true;
 
-            Form_Authenticate dlg = new Form_Authenticate();
-            dlg.lbHeader.Text = Utils.passwordTypeName(type) + " PASSWORD";
+            using (Form_Authenticate dlg = new Form_Authenticate())
+            {
+                dlg.lbHeader.Text = Utils.passwordTypeName(type) + " PASSWORD";
 
-            if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK || !Config.passwordValid(type, dlg.tbPassword.Text))
-                return false;
+                if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK || !Config.passwordValid(type, dlg.tbPassword.Text))
+                    return false;
+            }
 
             setupUnlocked = true;
             if (type == PasswordType.ptExpert)

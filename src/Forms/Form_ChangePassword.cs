@@ -70,18 +70,19 @@ namespace CalnoNix.Code.Forms
 
         public static bool changePassword(string typeName, out string plainPassword)
         {
-            Form_ChangePassword dlg = new Form_ChangePassword();
-
-            dlg.lbHeader.Text = "CHANGE " + typeName + " PASSWORD";
-
-            // Runs once before showing because TextChanged has not fired yet; both boxes are
-            // empty, so OK starts disabled.
-            dlg.checkInputs();
-
-            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (Form_ChangePassword dlg = new Form_ChangePassword())
             {
-                plainPassword = dlg.tbPassword1.Text;
-                return true;
+                dlg.lbHeader.Text = "CHANGE " + typeName + " PASSWORD";
+
+                // Runs once before showing because TextChanged has not fired yet; both boxes are
+                // empty, so OK starts disabled.
+                dlg.checkInputs();
+
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    plainPassword = dlg.tbPassword1.Text;
+                    return true;
+                }
             }
             // On Cancel or close the out value is an empty string, never null.
             plainPassword = "";

@@ -79,12 +79,14 @@ namespace CalnoNix.Code.Forms
         /// </summary>
         public static void showContact(GUI gui)
         {
-            Form_Contact dlg = new Form_Contact();
-            dlg.lbProgramVersion.Text = "Program version: " + gui.getProgramVersion();
+            using (Form_Contact dlg = new Form_Contact())
+            {
+                dlg.lbProgramVersion.Text = "Program version: " + gui.getProgramVersion();
 
-            dlg.initPlant(Config.getPlantType());
+                dlg.initPlant(Config.getPlantType());
 
-            dlg.ShowDialog();
+                dlg.ShowDialog();
+            }
         }
 
         #region Designer

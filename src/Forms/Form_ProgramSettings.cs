@@ -235,16 +235,18 @@ namespace CalnoNix.Code.Forms
 
 		public static bool changeProgramSettings(GUI gui, bool allowSenseChanges)
 		{
-			Form_ProgramSettings f = new Form_ProgramSettings();
-			// gui must be set before the dialog is shown, because the sensitivity editor receives
-			// it.
-			f.gui = gui;
-			f.init(allowSenseChanges);
-
-			if (f.ShowDialog() == DialogResult.OK)
+			using (Form_ProgramSettings f = new Form_ProgramSettings())
 			{
-				f.apply();
-				return true;
+				// gui must be set before the dialog is shown, because the sensitivity editor receives
+				// it.
+				f.gui = gui;
+				f.init(allowSenseChanges);
+
+				if (f.ShowDialog() == DialogResult.OK)
+				{
+					f.apply();
+					return true;
+				}
 			}
 
 			return false;

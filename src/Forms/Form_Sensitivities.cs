@@ -249,14 +249,16 @@ namespace CalnoNix.Code.Forms
     /// </summary>
     public static bool showEditor(UserSensitivity userSense, GUI gui)
     {
-      Form_Sensitivities frm = new Form_Sensitivities();
-      // store gui so that we can later create a new xml reader
-      frm.gui = gui;
-      frm.init(userSense);
-      if (frm.ShowDialog() == DialogResult.OK)
+      using (Form_Sensitivities frm = new Form_Sensitivities())
       {
-        frm.apply(userSense);
-        return true;
+        // store gui so that we can later create a new xml reader
+        frm.gui = gui;
+        frm.init(userSense);
+        if (frm.ShowDialog() == DialogResult.OK)
+        {
+          frm.apply(userSense);
+          return true;
+        }
       }
       return false;
     }

@@ -49,19 +49,21 @@ namespace CalnoNix.Code.Forms
         /// </summary>
         public static bool showEditor(TraceConfig cfg)
         {
-            Form_TraceConfig dlg = new Form_TraceConfig();
-            dlg.cbxSeparator.SelectedIndex = TraceConfig.separatorToInt(cfg.data_separator);
-            dlg.cbWriteHeader.Checked = cfg.data_writeHeader;
-            dlg.cbAddStateLine.Checked = cfg.data_addStateLine;
-            dlg.cbSeparateTraces.Checked = cfg.line_separateTraces;
+            using (Form_TraceConfig dlg = new Form_TraceConfig())
+            {
+                dlg.cbxSeparator.SelectedIndex = TraceConfig.separatorToInt(cfg.data_separator);
+                dlg.cbWriteHeader.Checked = cfg.data_writeHeader;
+                dlg.cbAddStateLine.Checked = cfg.data_addStateLine;
+                dlg.cbSeparateTraces.Checked = cfg.line_separateTraces;
 
-            if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-                return false;
+                if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return false;
 
-            cfg.data_separator = TraceConfig.intToSeparator(dlg.cbxSeparator.SelectedIndex);
-            cfg.data_writeHeader = dlg.cbWriteHeader.Checked;
-            cfg.data_addStateLine = dlg.cbAddStateLine.Checked;
-            cfg.line_separateTraces = dlg.cbSeparateTraces.Checked;
+                cfg.data_separator = TraceConfig.intToSeparator(dlg.cbxSeparator.SelectedIndex);
+                cfg.data_writeHeader = dlg.cbWriteHeader.Checked;
+                cfg.data_addStateLine = dlg.cbAddStateLine.Checked;
+                cfg.line_separateTraces = dlg.cbSeparateTraces.Checked;
+            }
             return true;
         }
 
