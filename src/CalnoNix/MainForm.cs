@@ -408,6 +408,11 @@ namespace CalnoNix
 
         public void handleGlobalException(object sender, UnhandledExceptionEventArgs e)
         { 
+            if (InvokeRequired)
+            {
+                Invoke(new UnhandledExceptionEventHandler(handleGlobalException), sender, e);
+                return;
+            }
             if ((e.ExceptionObject != null) && (e.ExceptionObject is Exception))
             {
                 handleException(e.ExceptionObject as Exception);
