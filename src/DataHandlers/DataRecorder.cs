@@ -198,8 +198,7 @@ namespace CalnoNix.Code.DataHandlers
                         // not usable. The cell then gets "--".
                         torquePostTrace = gui.convertTorque(torquePreTrace, sensCW, sensCCW, sensitivityAvailable,
                             out tooLowRpm, out skalWarning);
-                        if (old_watchdog_value >= 0)
-                            incElapsedTime(ref secs_elapsed, dataRec.getWatchdog(), old_watchdog_value, gateTimes[traceId - 1]);
+                        incElapsedTime(ref secs_elapsed, dataRec.getWatchdog(), old_watchdog_value, gateTimes[traceId - 1]);
                         old_watchdog_value = dataRec.getWatchdog();
                         sw.Write(secs_elapsed.ToString("F6") + sep); // time
                         sw.Write(dataRec.getWatchdog().ToString() + sep); // Watchdog
@@ -249,7 +248,8 @@ namespace CalnoNix.Code.DataHandlers
         private void incElapsedTime(ref double secs_elapsed, int watchdog, int old_watchdog, double systemGateTime)
         {
             // handling modulo 10 wrap around
-            int increment_watchdog = 1;
+            // Without a previous sample (old_watchdog -1) no time has passed.
+            int increment_watchdog = 0;
             if (old_watchdog >= 0)
             {
                 if (watchdog > old_watchdog)
