@@ -21,14 +21,14 @@ namespace CalnoNix.Code.Basic
             this.data_writeHeader = true;
         }
 
-        public void copyTo(TraceConfig src)
+        public void copyTo(TraceConfig dest)
         {
-            src.tracePlainLine = this.tracePlainLine;
-            src.traceData = this.traceData;
-            src.line_separateTraces = this.line_separateTraces;
-            src.data_separator = this.data_separator;
-            src.data_addStateLine = this.data_addStateLine;
-            src.data_writeHeader = this.data_writeHeader;
+            dest.tracePlainLine = this.tracePlainLine;
+            dest.traceData = this.traceData;
+            dest.line_separateTraces = this.line_separateTraces;
+            dest.data_separator = this.data_separator;
+            dest.data_addStateLine = this.data_addStateLine;
+            dest.data_writeHeader = this.data_writeHeader;
         }
 
         public static int separatorToInt(char separator)

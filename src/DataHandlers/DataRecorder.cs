@@ -182,34 +182,34 @@ namespace CalnoNix.Code.DataHandlers
                 double sensCW;
                 double sensCCW;
                 bool sensitivityAvailable;
-                string skip;
+                string serialNumber;
                 gui.getSensitivites(out sensCW, out sensCCW, out sensitivityAvailable);
-                gui.getProductInformation(out skip);
+                gui.getProductInformation(out serialNumber);
                 for (int line = 0; line < tracedData.Count; line++)
                 {
                     DataSet dataRec = tracedData[line];
                     if (dataRec != null)
                     {
-                        double torquePreTrace = dataRec.getTorque();
-                        double torquePostTrace;
-                        bool tooLowRpm;
-                        bool skalWarning;
-                        // convertTorque reports, through tooLowRpm, when the converted torque is
-                        // not usable. The cell then gets "--".
-                        torquePostTrace = gui.convertTorque(torquePreTrace, sensCW, sensCCW, sensitivityAvailable,
-                            out tooLowRpm, out skalWarning);
+                        double torque_f = dataRec.getTorque();
+                        double convertedTorque;
+                        bool isFrequency;
+                        bool isCW;
+                        // convertTorque reports, through isFrequency, when the torque could not be
+                        // converted to Nm. The cell then gets "--".
+                        convertedTorque = gui.convertTorque(torque_f, sensCW, sensCCW, sensitivityAvailable,
+                            out isFrequency, out isCW);
                         incElapsedTime(ref secs_elapsed, dataRec.getWatchdog(), old_watchdog_value, gateTimes[traceId - 1]);
                         old_watchdog_value = dataRec.getWatchdog();
                         sw.Write(secs_elapsed.ToString("F6") + sep); // time
                         sw.Write(dataRec.getWatchdog().ToString() + sep); // Watchdog
-                        sw.Write(torquePreTrace.ToString("F1") + sep);
-                        if (!tooLowRpm)
-                            sw.Write(torquePostTrace.ToString("F3") + sep);
+                        sw.Write(torque_f.ToString("F1") + sep);
+                        if (!isFrequency)
+                            sw.Write(convertedTorque.ToString("F3") + sep);
                         else
                             sw.Write("--" + sep);
                         sw.Write(dataRec.getSpeed().ToString("F1") + sep);
                         sw.Write(traceId.ToString() + sep);
-                        sw.Write(skip + sep);
+                        sw.Write(serialNumber + sep);
                         if (sensitivityAvailable)
                         {
                             sw.Write(sensCW.ToString("F3") + sep);
