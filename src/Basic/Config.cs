@@ -448,8 +448,8 @@ namespace CalnoNix.Code.Basic
 
             for (int i = 0; i < hash.Length; ++i)
             {
-                string swap = chHex[2 * i] + "" + chHex[2 * i + 1];
-                hash[i] = Byte.Parse(swap, NumberStyles.HexNumber);
+                string hexByte = chHex[2 * i] + "" + chHex[2 * i + 1];
+                hash[i] = Byte.Parse(hexByte, NumberStyles.HexNumber);
             }
 
             return hash;

@@ -110,7 +110,7 @@ namespace CalnoNix
                 btnSimulationMinus100.Click += new EventHandler(handleSimulationButtonClick);
                 btnSimulationZero.Click += new EventHandler(handleSimulationButtonClick);
                 btnTriggerSending.Click += new EventHandler(handleTriggerSendingClick);
-                btnReinitCOMPortList.Click += new EventHandler(handleReinitCOMPotListClick);
+                btnReinitCOMPortList.Click += new EventHandler(handleReinitCOMPortListClick);
 
                 //  unlock functions by pressing 'closed lock'
                 pbLockClosed_Setup.Click += new EventHandler(handleUnlockSetupClick);
@@ -131,7 +131,7 @@ namespace CalnoNix
                 miContactInformation.Click += new EventHandler(handleContactClick);
                 
                 //  Setttings
-                miShowExpertFunctions.Click += new EventHandler(handleShowExportFunctionClick);
+                miShowExpertFunctions.Click += new EventHandler(handleShowExpertFunctionsClick);
 
                 //  Global exception handling
                 System.AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(handleGlobalException);
@@ -1305,7 +1305,7 @@ namespace CalnoNix
             portManager.cmdStartSending();
         }
 
-        private void handleReinitCOMPotListClick(Object sender, EventArgs e)
+        private void handleReinitCOMPortListClick(Object sender, EventArgs e)
         {
             initPortNames();
         }
@@ -1317,7 +1317,7 @@ namespace CalnoNix
 
         //  Setttings
 
-        private void handleShowExportFunctionClick(Object sender, EventArgs e)
+        private void handleShowExpertFunctionsClick(Object sender, EventArgs e)
         {
             this.showExpertFunctions = miShowExpertFunctions.Checked;
             updateExpertFunctionArea();

@@ -135,8 +135,8 @@ namespace CalnoNix.Code.DataHandlers
         public override void saveToFile(string fileName)
         {
             // FileMode.Create overwrites an existing file of the same name.
-            FileStream i = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
-            BinaryWriter sw = new BinaryWriter(i);
+            FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
+            BinaryWriter sw = new BinaryWriter(fileStream);
             try
             {
                 for (int j = 0; j < items.Count; j++)
