@@ -186,7 +186,7 @@ namespace CalnoNix.Code.DataHandlers
             CSIControlSequences[3] = csi_escape + csi_cmd_SetCursor11;
 
             // 120000 slots. Once full, new records overwrite unread ones without notice.
-            dataBuffer = new DataSetRingBuffer(120000);
+            dataBuffer = new DataSetRingBuffer(Utils.max_RingBuffer_Count);
 
             errorLines = new List<ErrorLine>();
             // Capacity is only a starting size. The list grows past 100 entries.
@@ -523,7 +523,7 @@ namespace CalnoNix.Code.DataHandlers
                 datasheet_StartTag_Found = true;
                 return true;
             }
-            else if (Utils.SameText(dataLine, "# #"))
+            else if (Utils.SameText(dataLine, hdr_End))
             {
                 // The datasheet counts as complete only if its start tag was also seen. An end tag
                 // alone does not mark it complete.

@@ -47,7 +47,7 @@ namespace CalnoNix.Code.Forms
 
             // The minimum counts trimmed characters, so "  ab  " (length 6, trimmed 2) is refused,
             // yet the untrimmed text is what gets returned.
-            if (tbPassword1.Text.Trim().Length < 5)
+            if (tbPassword1.Text.Trim().Length < Config.MinimumPasswordLength)
             {
                 bAllValid = false;
             }
