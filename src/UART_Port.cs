@@ -159,7 +159,6 @@ namespace CalnoNix.Code
 
         public void setTraceActive(bool active)
         {
-            double gateTime;
             if (active != dataRecorder.getTraceActive())
             {
                 lock (locker_read)
@@ -168,8 +167,7 @@ namespace CalnoNix.Code
                     {
                         // The gate time comes from the last parsed system state, which is why this
                         // runs under locker_read.
-                        gateTime = systemState.getGateTime();
-                        dataRecorder.startTrace(Basic.Config.Trace, gateTime);
+                        dataRecorder.startTrace(Basic.Config.Trace, systemState.getGateTime());
                     }
                     else
                         dataRecorder.stopTrace();
@@ -317,7 +315,7 @@ namespace CalnoNix.Code
                 // single values keep their previous display.
                 if (systemStateStr != "")
                 {
-                    bool changed = systemState.updateSystemState(systemStateStr); ;
+                    bool changed = systemState.updateSystemState(systemStateStr);
                     // The state is pushed on change, on the first reception, or once when forced.
                     if (changed || !systemStateReceived || forceSystemStateUpdate)
                     {

@@ -199,7 +199,7 @@ using System.Text;
             {
                 string substr = "";
                 // day:
-                substr = StringLeft(dateStr.Substring(0), 2);
+                substr = StringLeft(dateStr, 2);
                 if (int.TryParse(substr, out date))
                 {
                     day = date;

@@ -107,9 +107,7 @@ namespace CalnoNix.Code.Basic
         private static byte[] encodePlainPassword(string plainPassword)
         {
             MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] digest = md5.ComputeHash(new System.Text.ASCIIEncoding().GetBytes(plainPassword));
-
-            return digest;
+            return md5.ComputeHash(new System.Text.ASCIIEncoding().GetBytes(plainPassword));
         }
 
         public static void changeSetupPassword(string newPlainPassword)

@@ -246,8 +246,7 @@ namespace CalnoNix
 
         public string getProgramVersion()
         {
-            string v = Application.ProductVersion;
-            return v;
+            return Application.ProductVersion;
         }
 
         private void initPortNames()
@@ -643,7 +642,7 @@ namespace CalnoNix
                 return 0.0;
             } else
             {
-                return torque = torque / divisor;
+                return torque / divisor;
             }
         }
 
@@ -721,15 +720,13 @@ namespace CalnoNix
         
         private double convertTorque(double torque_f, out bool isFrequency, out bool isCW)
         {
-            double convTorque = 0;
             double senseCW = 0;
             double senseCCW = 0;
             bool senseValid = false;
             isCW = false;
 
             getSensitivites(out senseCW, out senseCCW, out senseValid);
-            convTorque = convertTorque(torque_f, senseCW, senseCCW, senseValid, out isFrequency, out isCW);
-            return convTorque;
+            return convertTorque(torque_f, senseCW, senseCCW, senseValid, out isFrequency, out isCW);
         }
         
         public void addData(int watchdog, double torque_f, double speed)

@@ -401,13 +401,11 @@ namespace CalnoNix.Code.DataHandlers
             // Only the first occurrence of each title row is removed.
             if (dataX.Contains(titleRow_old))
             {
-                string dataY = dataX;
-                dataX = Utils.copyLeftOf(dataY, titleRow_old) + Utils.copyRightOf(dataY, titleRow_old);
+                dataX = Utils.copyLeftOf(dataX, titleRow_old) + Utils.copyRightOf(dataX, titleRow_old);
             }
             if (dataX.Contains(titleRow_new))
             {
-                string dataY = dataX;
-                dataX = Utils.copyLeftOf(dataY, titleRow_new) + Utils.copyRightOf(dataY, titleRow_new);
+                dataX = Utils.copyLeftOf(dataX, titleRow_new) + Utils.copyRightOf(dataX, titleRow_new);
             }
 
             // Sonst Datenpunkt-Zeilen...

@@ -227,7 +227,7 @@ namespace CalnoNix.Code.DataHandlers
                         sw.Write(Environment.NewLine);
 
                         // Progress is line/Count, so it never quite reaches 100.
-                        gui.setProgress("Export csv", (((double)line) / ((double)(tracedData.Count))) * 100.0);
+                        gui.setProgress("Export csv", line / (double)tracedData.Count * 100.0);
                     }
                     else
                     {
