@@ -145,7 +145,7 @@ namespace CalnoNix.Code.DataHandlers
         private readonly DataSetRingBuffer dataBuffer;
 
         /// <summary>
-        /// Built in the constructor, but none of the shown code reads it.
+        /// Built in the constructor, but nothing reads it.
         /// </summary>
         private readonly string[] lineSeparators;
         private readonly char[] lineTerminatorList;
