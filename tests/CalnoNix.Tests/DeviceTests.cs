@@ -10,7 +10,7 @@ using Xunit;
 namespace CalnoNix.Tests
 {
     /// <summary>
-    /// The command jobs, through MainForm's own buttons on the meter stand-in.
+    /// The meter's commands, through MainForm's own buttons on the meter stand-in.
     /// </summary>
     public class DeviceTests
     {

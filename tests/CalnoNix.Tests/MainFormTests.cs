@@ -14,9 +14,9 @@ using Xunit;
 namespace CalnoNix.Tests
 {
     /// <summary>
-    /// The jobs that run on the first commit's code, through MainForm's own menus and buttons.
+    /// The program's functions, through MainForm's own menus and buttons.
     /// </summary>
-    public class JobTests
+    public class MainFormTests
     {
         [Fact]
         public void RefreshRefillsThePortList()
