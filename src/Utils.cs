@@ -194,25 +194,25 @@ using System.Text;
         /// </summary>
         public static bool convertCalibrationDateStr(string dateStr, out int year, out int month, out int day)
         {
-            int date;
+            int number;
             if (dateStr.Length >= 10)
             {
                 string substr = "";
                 // day:
                 substr = StringLeft(dateStr, 2);
-                if (int.TryParse(substr, out date))
+                if (int.TryParse(substr, out number))
                 {
-                    day = date;
+                    day = number;
                     // month
                     substr = StringLeft(dateStr.Substring(3), 2);
-                    if (int.TryParse(substr, out date))
+                    if (int.TryParse(substr, out number))
                     {
-                        month = date;
+                        month = number;
                         // year
                         substr = StringLeft(dateStr.Substring(6), 4);
-                        if (int.TryParse(substr, out date))
+                        if (int.TryParse(substr, out number))
                         {
-                            year = date;
+                            year = number;
                             return true;
                         }
                     }
