@@ -698,8 +698,8 @@ namespace CalnoNix
                 // The raw torque frequency is centred on 60000 Hz for zero torque; the offset is
                 // split by sign so each direction uses its own sensitivity in Hz/Nm. Example:
                 // 60500 Hz with a CW sensitivity of 5 gives +100 Nm; 59500 Hz with a CCW
-                // sensitivity of 5 gives -500 / 5 = -100, times -1 = +100 Nm, so the result
-                // carries no sign and isCW tells the direction.
+                // sensitivity of -5 (CCW sensitivities are negative) gives -500 / -5 = 100, times
+                // -1 = -100 Nm, so the sign follows the direction, as isCW does.
                 convTorque = torque_f - 60000.0;
                 if (convTorque >= 0)
                 {
